@@ -1,0 +1,1 @@
+com.example.standin#Cross-promotion stand-in#http://127.0.0.1:8000/stubs/crosspromo/promo.png
