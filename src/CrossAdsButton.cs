@@ -49,7 +49,7 @@ namespace ZENVOVIK
                     }
                     
                     
-                    if ((wwwText != null) && (wwwImage != null))
+                    else if ((wwwText != null) && (wwwImage != null))
                     {
                         if (rawImageComponent)
                         {
