@@ -53,10 +53,10 @@ namespace ZENVOVIK
                     {
                         if (rawImageComponent)
                         {
-                            if ((!wwwImage.isDone) == false)
+                            if (wwwImage.isDone)
                             {
                                 rawImageComponent.enabled = true;
-                                rawImageComponent.texture = wwwImage.texture as Texture;
+                                rawImageComponent.texture = wwwImage.texture;
                             }
                         }
                         else
