@@ -34,11 +34,11 @@ namespace ZENVOVIK
             }
             else if (wwwText.text != null)
             {
-                string[] tempArray = wwwText.text.Split('#');
-                if (tempArray.Length >= 3)
+                string[] fields = wwwText.text.Split('#');
+                if (fields.Length >= 3)
                 {
-                    targetUrl = "market://details?id=" + tempArray[0];
-                    imageUrl = tempArray[2];
+                    targetUrl = "market://details?id=" + fields[0];
+                    imageUrl = fields[2];
 
                     wwwImage = new WWW(imageUrl);
                     yield return wwwImage;
